@@ -49,6 +49,7 @@ public class ADS : MonoBehaviour
 
     public  void hideBanner()
     {
+		adsList [0].HideBanner();
     }
 
 	public void ADSIF (){

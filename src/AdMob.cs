@@ -13,6 +13,12 @@ public class AdMob : AdTemplate
 
     public override void ShowBanner()
     {
+        CaramelNative.ShowBanner();
+    }
+
+    public override void HideBanner()
+    {
+        CaramelNative.HideBanner();
     }
 
     private void HandleOnBannerAdLoaded(object sender, System.EventArgs args)

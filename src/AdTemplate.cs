@@ -10,6 +10,10 @@ public class AdTemplate : MonoBehaviour
         
     }
 
+    public virtual void HideBanner()
+    {
+    }
+
     public virtual bool ShowInterstitial()
     {
         return false;

@@ -24,6 +24,7 @@ public class Cars : MonoBehaviour {
 		Magof = false;
 		GameStart = false;
 		timerStart = false;
+		end = false;
 		car = transform;
 		
 	}

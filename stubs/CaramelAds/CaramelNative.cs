@@ -3,6 +3,7 @@ namespace CaramelAds {
 	public static class CaramelNative {
 		static bool initialized;
 		static bool loaded;
+		static bool bannerShown;
 
 		public static void Initialize () {
 			initialized = true;
@@ -22,5 +23,16 @@ namespace CaramelAds {
 			loaded = false;
 		}
 
+		public static void ShowBanner () {
+			bannerShown = true;
+		}
+
+		public static void HideBanner () {
+			bannerShown = false;
+		}
+
+		public static bool IsBannerShown () {
+			return bannerShown;
+		}
 	}
 }
