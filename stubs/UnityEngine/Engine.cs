@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine {
 	public static class Engine {
@@ -39,7 +38,7 @@ namespace UnityEngine {
 					if (step == "Start") {
 						script.started = true;
 					}
-					script.GetType ().GetMethod (step, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (script, null);
+					script.Call (step, null);
 				}
 			}
 		}

@@ -30,6 +30,14 @@ namespace UnityEngine {
 	public class MonoBehaviour : Component {
 		internal bool started;
 
+		// Calls the named method of this script, public or not, if it has one.
+		internal void Call (string methodName, object value) {
+			MethodInfo method = GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			if (method != null) {
+				method.Invoke (this, method.GetParameters ().Length == 0 ? null : new[] { value });
+			}
+		}
+
 		public static void print (object message) {
 			Debug.Log (message);
 		}
@@ -66,10 +74,7 @@ namespace UnityEngine {
 		// does for triggers and collisions.
 		public void SendMessage (string methodName, object value) {
 			foreach (MonoBehaviour script in components.OfType<MonoBehaviour> ().ToList ()) {
-				MethodInfo method = script.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (method != null) {
-					method.Invoke (script, method.GetParameters ().Length == 0 ? null : new[] { value });
-				}
+				script.Call (methodName, value);
 			}
 		}
 
