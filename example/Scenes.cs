@@ -119,8 +119,8 @@ public static class Scenes {
 
 		ignore figure = Solid ("Stickman", "Stickman").AddComponent<ignore> ();
 		string[] parts = { "Head", "body1", "body2", "hend1", "hend2", "Bhend1", "Bhend2", "leg1", "leg2", "Bleg1", "Bleg2" };
-		Transform[] kk = figure.kk = new Transform [11];
-		for (int i = 0; i < 11; i++) {
+		Transform[] kk = figure.kk = new Transform [parts.Length];
+		for (int i = 0; i < parts.Length; i++) {
 			GameObject part = Solid (parts [i], "StickmanSound");
 			part.AddComponent<Rigidbody2D> ().isKinematic = true;
 			part.AddComponent<SpriteRenderer> ();
